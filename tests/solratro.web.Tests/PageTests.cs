@@ -3,11 +3,11 @@ using Xunit;
 
 namespace solratro.web.Tests;
 
-public class ClientsPageTests : IClassFixture<WebApplicationFactory<Program>>
+public class PageTests : IClassFixture<WebApplicationFactory<Program>>
 {
     private readonly WebApplicationFactory<Program> _factory;
 
-    public ClientsPageTests(WebApplicationFactory<Program> factory) => _factory = factory;
+    public PageTests(WebApplicationFactory<Program> factory) => _factory = factory;
 
     [Fact]
     public async Task ClientsPageListsClientsInsideTheLayout()
@@ -17,5 +17,15 @@ public class ClientsPageTests : IClassFixture<WebApplicationFactory<Program>>
         Assert.Contains("<title>Our clients</title>", html);
         Assert.Contains("href=\"/Contact\"", html);
         Assert.Contains("Contoso Industrial Group", html);
+    }
+
+    [Fact]
+    public async Task AboutPageIsServedFromItsCompiledForm()
+    {
+        var html = await _factory.CreateClient().GetStringAsync("/About");
+
+        Assert.Contains("<title>About</title>", html);
+        Assert.Contains("Who we are", html);
+        Assert.Contains("Our team strength", html);
     }
 }
