@@ -14,11 +14,17 @@ public class PageTests : IClassFixture<WebApplicationFactory<Program>>
     [Fact]
     public async Task ClientsPageListsClientsInsideTheLayout()
     {
-        var html = await _factory.CreateClient().GetStringAsync("/Clients");
+        var client = _factory.CreateClient();
+        var html = await client.GetStringAsync("/Clients");
 
         Assert.Contains("<title>Our clients</title>", html);
         Assert.Contains("href=\"/Contact\"", html);
         Assert.Contains("Contoso Industrial Group", html);
+        var logo = Regex.Match(html, "<img src=\"([^\"]+)\"").Groups[1].Value;
+        Assert.Equal("/img/clients/client-1.png", logo);
+        var image = await client.GetAsync(logo);
+        image.EnsureSuccessStatusCode();
+        Assert.Equal("image/png", image.Content.Headers.ContentType?.MediaType);
     }
 
     [Fact]
