@@ -19,9 +19,9 @@ public class EnquiryModel
 
     /// <summary>
     /// Not required; StringLength skips null, so an omitted email passes, but one that is given
-    /// must be 10–150 characters.
+    /// must be an email address of 10–150 characters.
     /// </summary>
-    [DataTypeAttribute(DataType.EmailAddress, ErrorMessage = "Your email address is incorrect!")]
+    [EmailAddress(ErrorMessage = "Your email address is incorrect!")]
     [StringLength(maximumLength: 150, MinimumLength = 10)]
     public string Email { get; set; }
 

@@ -59,6 +59,9 @@ public class PageTests : IClassFixture<WebApplicationFactory<Program>>
         Assert.Equal("The field Email must be a string with a minimum length of 10 and a maximum length of 150.", ErrorFor(html, "Email"));
         Assert.Contains("value=\"+91 98765 43210\"", html);
         Assert.Contains("value=\"a@b.c\"", html);
+
+        html = await PostEnquiryAsync("Asha Rao", "123.456.7890", "not an email at all");
+        Assert.Equal("Your email address is incorrect!", ErrorFor(html, "Email"));
     }
 
     [Fact]
