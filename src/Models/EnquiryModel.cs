@@ -12,7 +12,7 @@ public class EnquiryModel
     /// Only ten digits pass, such as "(123) 456-7890" or "123.456.7890"; a country code fails.
     /// </summary>
     [Required(AllowEmptyStrings = false, ErrorMessage = "Enter your contact number")]
-    [DataTypeAttribute(DataType.PhoneNumber, ErrorMessage = "Please provide correct contact number!")]
+    [DataType(DataType.PhoneNumber, ErrorMessage = "Please provide correct contact number!")]
     [RegularExpression(@"^\(?([0-9]{3})\)?[-. ]?([0-9]{3})[-. ]?([0-9]{4})$",
     ErrorMessage = "Entered phone format is not valid.")]
     public required string ContactNumber { get; set; }
